@@ -82,6 +82,8 @@ public class GameTests
 		Frame((TouchPhase.Ended, 150, 140));
 		Assert.Equal(InputCode.INPUT_BUTTON_HOME, InputCode.input_status[0]);
 		Assert.Equal(Color.white, home.color);
+		Frame();
+		Assert.Equal(InputCode.INPUT_NULL, InputCode.input_status[0]);
 	}
 
 	[Fact]

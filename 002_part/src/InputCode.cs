@@ -92,6 +92,10 @@ public class InputCode : MonoBehaviour {
 		{		
 		max = Input.touchCount;
 		if( max > 2 ) max = 2;
+		for( i = max; i < 2 ; i ++ )
+		{
+			input_status[i] = 0;
+		}
 		
 		for( i = 0; i < max ; i ++ )
 		{
@@ -104,7 +108,7 @@ public class InputCode : MonoBehaviour {
 			input_now_x[i]    = (int)Input.GetTouch(i).position.x;
 			input_now_y[i]    = (int)Input.GetTouch(i).position.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.mousePosition);			
+			tapPoint2D = Camera.ScreenToWorldPoint(Input.GetTouch(i).position);			
 			collition2D = Physics2D.OverlapPoint(tapPoint2D);
 			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
 			{
@@ -142,7 +146,7 @@ public class InputCode : MonoBehaviour {
 			input_now_x[i]    = (int)Input.GetTouch(i).position.x;
 			input_now_y[i]    = (int)Input.GetTouch(i).position.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.mousePosition);			
+			tapPoint2D = Camera.ScreenToWorldPoint(Input.GetTouch(i).position);			
 			collition2D = Physics2D.OverlapPoint(tapPoint2D);
 			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
 			{
@@ -166,7 +170,7 @@ public class InputCode : MonoBehaviour {
 			input_up_x[i]    = (int)Input.GetTouch(i).position.x;
 			input_up_y[i]    = (int)Input.GetTouch(i).position.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.mousePosition);			
+			tapPoint2D = Camera.ScreenToWorldPoint(Input.GetTouch(i).position);			
 			collition2D = Physics2D.OverlapPoint(tapPoint2D);
 			//スプライトの当たり判定
 			//画面に触れた位置にオブジェクトがあるかを単純に確認したいなら、RaycastをOverlap Pointに置き換えるだけです。
