@@ -56,13 +56,13 @@ public class InputCode : MonoBehaviour {
 	private int input_type;
 	
 	Vector2 tapPoint2D;
-	Collider2D collition2D;
+	Collider2D collision2D;
 	RaycastHit2D hit2D;
 	GameObject hitObject2D;
 	
 	public static GameObject selectedGameObject;
 	
-	Camera Camera;
+	Camera mainCamera;
 				
 	public void Start () {
 		input_type = 1;
@@ -79,7 +79,7 @@ public class InputCode : MonoBehaviour {
 		input_type = 0;
 		Debug.Log("run:UNITY_EDITOR");
 		#endif		
-		Camera = GameObject.Find("Main Camera").GetComponent<Camera>();		
+		mainCamera = GameObject.Find("Main Camera").GetComponent<Camera>();		
 	}
 	
 	// Update is called once per frame
@@ -94,7 +94,7 @@ public class InputCode : MonoBehaviour {
 		if( max > 2 ) max = 2;
 		for( i = max; i < 2 ; i ++ )
 		{
-			input_status[i] = 0;
+			input_status[i] = INPUT_NULL;
 		}
 		
 		for( i = 0; i < max ; i ++ )
@@ -108,9 +108,9 @@ public class InputCode : MonoBehaviour {
 			input_now_x[i]    = (int)Input.GetTouch(i).position.x;
 			input_now_y[i]    = (int)Input.GetTouch(i).position.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.GetTouch(i).position);			
-			collition2D = Physics2D.OverlapPoint(tapPoint2D);
-			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
+			tapPoint2D = mainCamera.ScreenToWorldPoint(Input.GetTouch(i).position);			
+			collision2D = Physics2D.OverlapPoint(tapPoint2D);
+			if (collision2D) //画面に触れた位置にオブジェクトがあった場合
 			{
 				//ヒットしたオブジェクトの情報
 				hit2D = Physics2D.Raycast(tapPoint2D, -Vector2.up);
@@ -146,9 +146,9 @@ public class InputCode : MonoBehaviour {
 			input_now_x[i]    = (int)Input.GetTouch(i).position.x;
 			input_now_y[i]    = (int)Input.GetTouch(i).position.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.GetTouch(i).position);			
-			collition2D = Physics2D.OverlapPoint(tapPoint2D);
-			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
+			tapPoint2D = mainCamera.ScreenToWorldPoint(Input.GetTouch(i).position);			
+			collision2D = Physics2D.OverlapPoint(tapPoint2D);
+			if (collision2D) //画面に触れた位置にオブジェクトがあった場合
 			{
 				
 				
@@ -170,11 +170,11 @@ public class InputCode : MonoBehaviour {
 			input_up_x[i]    = (int)Input.GetTouch(i).position.x;
 			input_up_y[i]    = (int)Input.GetTouch(i).position.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.GetTouch(i).position);			
-			collition2D = Physics2D.OverlapPoint(tapPoint2D);
+			tapPoint2D = mainCamera.ScreenToWorldPoint(Input.GetTouch(i).position);			
+			collision2D = Physics2D.OverlapPoint(tapPoint2D);
 			//スプライトの当たり判定
 			//画面に触れた位置にオブジェクトがあるかを単純に確認したいなら、RaycastをOverlap Pointに置き換えるだけです。
-			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
+			if (collision2D) //画面に触れた位置にオブジェクトがあった場合
 			{
 				//ヒットしたオブジェクトの情報
 				hit2D = Physics2D.Raycast(tapPoint2D, -Vector2.up);
@@ -268,14 +268,14 @@ public class InputCode : MonoBehaviour {
 		}
 		else
 		{
-			input_status[i] = 0;
+			input_status[i] = INPUT_NULL;
 		}
 		}		
 		
 		
 		if(input_status[0] == input_status[1])
 		{
-			input_status[1] = 0;
+			input_status[1] = INPUT_NULL;
 		}
 		
 		}
@@ -293,9 +293,9 @@ public class InputCode : MonoBehaviour {
 			input_now_x[i]    = (int)Input.mousePosition.x;
 			input_now_y[i]    = (int)Input.mousePosition.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.mousePosition);			
-			collition2D = Physics2D.OverlapPoint(tapPoint2D);
-			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
+			tapPoint2D = mainCamera.ScreenToWorldPoint(Input.mousePosition);			
+			collision2D = Physics2D.OverlapPoint(tapPoint2D);
+			if (collision2D) //画面に触れた位置にオブジェクトがあった場合
 			{
 				//ヒットしたオブジェクトの情報
 				hit2D = Physics2D.Raycast(tapPoint2D, -Vector2.up);
@@ -330,9 +330,9 @@ public class InputCode : MonoBehaviour {
 			input_now_x[i]    = (int)Input.mousePosition.x;
 			input_now_y[i]    = (int)Input.mousePosition.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.mousePosition);			
-			collition2D = Physics2D.OverlapPoint(tapPoint2D);
-			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
+			tapPoint2D = mainCamera.ScreenToWorldPoint(Input.mousePosition);			
+			collision2D = Physics2D.OverlapPoint(tapPoint2D);
+			if (collision2D) //画面に触れた位置にオブジェクトがあった場合
 			{
 				
 				
@@ -354,11 +354,11 @@ public class InputCode : MonoBehaviour {
 			input_up_x[i]    = (int)Input.mousePosition.x;
 			input_up_y[i]    = (int)Input.mousePosition.y;
 			
-			tapPoint2D = Camera.ScreenToWorldPoint(Input.mousePosition);			
-			collition2D = Physics2D.OverlapPoint(tapPoint2D);
+			tapPoint2D = mainCamera.ScreenToWorldPoint(Input.mousePosition);			
+			collision2D = Physics2D.OverlapPoint(tapPoint2D);
 			//スプライトの当たり判定
 			//画面に触れた位置にオブジェクトがあるかを単純に確認したいなら、RaycastをOverlap Pointに置き換えるだけです。
-			if (collition2D) //画面に触れた位置にオブジェクトがあった場合
+			if (collision2D) //画面に触れた位置にオブジェクトがあった場合
 			{
 				//ヒットしたオブジェクトの情報
 				hit2D = Physics2D.Raycast(tapPoint2D, -Vector2.up);
@@ -452,14 +452,14 @@ public class InputCode : MonoBehaviour {
 		}
 		else
 		{
-			input_status[i] = 0;
+			input_status[i] = INPUT_NULL;
 		}
 		}		
 		
 		
 		if(input_status[0] == input_status[1])
 		{
-			input_status[1] = 0;
+			input_status[1] = INPUT_NULL;
 		}
 		
 		}
