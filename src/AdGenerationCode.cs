@@ -25,9 +25,9 @@ public class AdGenerationCode : MonoBehaviour {
           float screenInch = 0;
  
           //画面横幅(pixel)÷1インチあたりpixel
-          width = (float)(Screen.width / Screen.dpi);
+          width = Screen.width / Screen.dpi;
           //画面縦幅(pixel)÷1インチあたりpixel
-          height = (float)(Screen.height / Screen.dpi);
+          height = Screen.height / Screen.dpi;
  
           //スマートフォンの画面インチ取得(斜め部門)
           screenInch = Mathf.Sqrt(width*width + height*height);

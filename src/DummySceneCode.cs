@@ -16,7 +16,7 @@ public class DummySceneCode : MonoBehaviour {
 	/// With end_time set to 0, the first frame whose delta is above zero loads "main".
 	/// </summary>
 	public void Update () {
-	time += Time.deltaTime * 1.0f;
+	time += Time.deltaTime;
 	
 	if( time > end_time )
 	{

@@ -16,11 +16,8 @@ public class NativeDialogCode : MonoBehaviour {
 		void showDialog()
 		{
 
-			var title = string.Empty;
-			var message = string.Empty;
-
-			title = "レビューを書こう！";
-			message = "レビューを書いてびびり勇者のモンスター討伐！を応援しよう！";
+			var title = "レビューを書こう！";
+			var message = "レビューを書いてびびり勇者のモンスター討伐！を応援しよう！";
 
 
 			DialogManager.Instance.SetLabel("後から","今すぐ","閉じる");
